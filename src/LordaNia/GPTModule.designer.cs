@@ -1,0 +1,7 @@
+namespace LordaNia
+{
+    internal static class GPTModule
+    {
+        public static GTPModel CurrentGPTSetting;
+    }
+}
