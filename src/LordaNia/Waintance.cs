@@ -157,7 +157,7 @@ namespace LordaNia
 
         public void SendCatalog(string Number)
         {
-
+            SendFile(Number, AttachmentModule.ReturnedCatalogFileName, "", true);
         }
         public void SendFile(string WhatsAppAccount, string File, string Caption, bool IsSafe)
         {

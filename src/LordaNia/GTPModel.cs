@@ -1,0 +1,6 @@
+namespace LordaNia
+{
+    internal class GTPModel
+    {
+    }
+}
