@@ -1,7 +1,7 @@
 // Stand-in for the WebView2 browser control (package Microsoft.Web.WebView2), compiled only off
 // Windows, where the real control can't run. It renders nothing: CreateAsync creates the user data
-// folder, and setting Source or ExecuteScriptAsync writes what the page was asked to do to
-// standard output. Only the members that Waintance calls are here.
+// folder and completes through the message loop, and setting Source or ExecuteScriptAsync writes
+// what the page was asked to do to standard output. Only the members that Waintance calls are here.
 using System;
 using System.IO;
 using System.Threading.Tasks;
@@ -18,7 +18,10 @@ namespace Microsoft.Web.WebView2.Core
         public static Task<CoreWebView2Environment> CreateAsync(string browserExecutableFolder = null, string userDataFolder = null, CoreWebView2EnvironmentOptions options = null)
         {
             Directory.CreateDirectory(userDataFolder);
-            return Task.FromResult(new CoreWebView2Environment());
+            // As with the real control, the environment arrives through the calling thread's message loop.
+            var created = new TaskCompletionSource<CoreWebView2Environment>();
+            new WindowsFormsSynchronizationContext().Post(_ => created.SetResult(new CoreWebView2Environment()), null);
+            return created.Task;
         }
     }
 }

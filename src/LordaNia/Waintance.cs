@@ -16,7 +16,7 @@ namespace LordaNia
         {
         }
 
-        public void Initiate()
+        public async void Initiate()
         {
             try
             {
@@ -30,12 +30,14 @@ namespace LordaNia
             CoreWebView2Environment obj = null;
             try
             {
-                obj = CoreWebView2Environment.CreateAsync(null, Conversions.ToString(Operators.ConcatenateObject(ClsSpecialDirectories.GetProfiles(), Name)), null).Result;
+                obj = await CoreWebView2Environment.CreateAsync(null, Conversions.ToString(Operators.ConcatenateObject(ClsSpecialDirectories.GetProfiles(), Name)), null);
             }
             catch(Exception exception1)
             {
                 ProjectData.SetProjectError(exception1);
+                Interaction.MsgBox(exception1.Message, MsgBoxStyle.Critical, ModuleConfig.ApplicationTitle);
                 ProjectData.ClearProjectError();
+                return;
             }
             EnsureCoreWebView2Async(obj);
             Source = new Uri("https://web.whatsapp.com");
@@ -111,7 +113,7 @@ namespace LordaNia
             int num2 = 10;
             if (num > 0)
             {
-                num2 = Convert.ToInt32(Math.Round(checked((number + Conversion.Int(VBMath.Rnd() * num)) * 1000.0f)));
+                num2 = Convert.ToInt32(Math.Round(checked((number + Conversion.Int(VBMath.Rnd() * (num - number))) * 1000.0f)));
             }
             else
             {
@@ -151,6 +153,7 @@ namespace LordaNia
             catch (Exception exception)
             {
                 ProjectData.SetProjectError(exception);
+                Interaction.MsgBox(exception.Message, MsgBoxStyle.Critical, ModuleConfig.ApplicationTitle);
                 ProjectData.ClearProjectError();
             }
         }
@@ -202,6 +205,7 @@ namespace LordaNia
             catch (Exception exception)
             {
                 ProjectData.SetProjectError(exception);
+                Interaction.MsgBox(exception.Message, MsgBoxStyle.Critical, ModuleConfig.ApplicationTitle);
                 ProjectData.ClearProjectError();
             }
         }
