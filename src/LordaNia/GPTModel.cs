@@ -1,6 +1,6 @@
 namespace LordaNia
 {
-    internal class GTPModel
+    internal class GPTModel
     {
     }
 }

@@ -2,6 +2,6 @@ namespace LordaNia
 {
     internal static class GPTModule
     {
-        public static GTPModel CurrentGPTSetting;
+        public static GPTModel CurrentGPTSetting;
     }
 }
