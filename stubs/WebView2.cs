@@ -1,7 +1,8 @@
 // Stand-in for the WebView2 browser control (package Microsoft.Web.WebView2), compiled only off
 // Windows, where the real control can't run. It renders nothing: CreateAsync creates the user data
 // folder and completes through the message loop, and setting Source or ExecuteScriptAsync writes
-// what the page was asked to do to standard output. Only the members that Waintance calls are here.
+// what the page was asked to do to standard output. Only the members that WhatsAppInstance calls
+// are here.
 using System;
 using System.IO;
 using System.Threading.Tasks;

@@ -6,7 +6,7 @@ namespace LordaNia
     public class FrmMain : Form
     {
         public double IsCloseLicense;
-        internal Waintance waintance;
+        internal WhatsAppInstance whatsApp;
         internal TextBox txtNumero;
         internal TextBox txtMensagem;
         internal Button btnEnviar;
@@ -17,7 +17,8 @@ namespace LordaNia
             this.Size = new Size(1000, 700);
             this.StartPosition = FormStartPosition.CenterScreen;
 
-            waintance = new Waintance { Name = "Waintance1", Dock = DockStyle.Fill };
+            // The control's name names its browser profile folder, which keeps the WhatsApp session.
+            whatsApp = new WhatsAppInstance { Name = "Waintance1", Dock = DockStyle.Fill };
             txtNumero = new TextBox { Width = 150 };
             txtMensagem = new TextBox { Width = 320 };
             btnEnviar = new Button { Text = "Enviar", AutoSize = true };
@@ -25,12 +26,12 @@ namespace LordaNia
             Button btnCatalogo = new Button { Text = "Enviar catálogo", AutoSize = true };
             Button btnLicenca = new Button { Text = "Licença", AutoSize = true };
 
-            btnEnviar.Click += (s, e) => waintance.SendMessage(ChatId(), txtMensagem.Text, true);
+            btnEnviar.Click += (s, e) => whatsApp.SendMessage(ChatId(), txtMensagem.Text, true);
             btnArquivo.Click += (s, e) =>
             {
                 using (var dialog = new OpenFileDialog())
                     if (dialog.ShowDialog(this) == DialogResult.OK)
-                        waintance.SendFile(ChatId(), dialog.FileName, txtMensagem.Text, true);
+                        whatsApp.SendFile(ChatId(), dialog.FileName, txtMensagem.Text, true);
             };
             btnCatalogo.Click += (s, e) =>
             {
@@ -38,7 +39,7 @@ namespace LordaNia
                     if (dialog.ShowDialog(this) == DialogResult.OK)
                     {
                         AttachmentModule.ReturnedCatalogFileName = dialog.FileName;
-                        waintance.SendCatalog(ChatId());
+                        whatsApp.SendCatalog(ChatId());
                     }
             };
             btnLicenca.Click += (s, e) =>
@@ -57,9 +58,9 @@ namespace LordaNia
             strip.Controls.Add(btnCatalogo);
             strip.Controls.Add(btnLicenca);
 
-            this.Controls.Add(waintance);
+            this.Controls.Add(whatsApp);
             this.Controls.Add(strip);
-            this.Load += (s, e) => waintance.Initiate();
+            this.Load += (s, e) => whatsApp.Initiate();
             // The login window is only hidden, so closing the main window ends the program.
             this.FormClosed += (s, e) => Application.Exit();
         }

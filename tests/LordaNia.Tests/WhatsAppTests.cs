@@ -64,7 +64,7 @@ public class WhatsAppTests
         Assert.Contains("WAPI.sendMessage(id,message)", output);
         Assert.Contains("sendMsg('5511999990000@c.us','Olá \\u0027mundo\\u0027\\r\\nfim" + Demo + "',true);", output);
 
-        output = PageOutput(() => main.waintance.SendMessage("5511999990000@c.us", "oi", false, "[{id:1,text:'Sim'}]"));
+        output = PageOutput(() => main.whatsApp.SendMessage("5511999990000@c.us", "oi", false, "[{id:1,text:'Sim'}]"));
         Assert.Contains("WAPI.sendButtons(id,message,[{id:1,text:'Sim'}])", output);
         Assert.DoesNotContain("WAPI.sendMessage(", output);
         Assert.Contains("sendMsg('5511999990000@c.us','oi" + Demo + "',false);", output);
@@ -75,11 +75,11 @@ public class WhatsAppTests
     {
         FrmMain main = ShownMain();
 
-        string output = PageOutput(() => main.waintance.SendFile("5511@c.us", TempFile("nota.ogg", "OggS"), "legenda", true));
+        string output = PageOutput(() => main.whatsApp.SendFile("5511@c.us", TempFile("nota.ogg", "OggS"), "legenda", true));
         Assert.Contains("WAPI.sendPtt(base64,id)", output);
         Assert.Contains("sendPTT('data:audio/ogg;base64,T2dnUw==','5511@c.us',true);", output);
 
-        output = PageOutput(() => main.waintance.SendFile("5511@c.us", TempFile("foto's.png", "PNG"), "legenda", false));
+        output = PageOutput(() => main.whatsApp.SendFile("5511@c.us", TempFile("foto's.png", "PNG"), "legenda", false));
         Assert.Contains("WAPI.sendImage(base64,id,filename,caption)", output);
         Assert.Contains("sendFile('data:image/png;base64,UE5H','5511@c.us','foto\\u0027s.png','legenda" + Demo + "',false);", output);
     }
@@ -90,7 +90,7 @@ public class WhatsAppTests
         FrmMain main = ShownMain();
         AttachmentModule.ReturnedCatalogFileName = TempFile("catalogo.pdf", "PDF");
 
-        string output = PageOutput(() => main.waintance.SendCatalog("5511@c.us"));
+        string output = PageOutput(() => main.whatsApp.SendCatalog("5511@c.us"));
 
         Assert.Contains("sendFile('data:application/pdf;base64,UERG','5511@c.us','catalogo.pdf',", output);
     }

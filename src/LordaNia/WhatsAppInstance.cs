@@ -10,9 +10,9 @@ using System.Linq;
 using System.Web;
 namespace LordaNia
 {
-    public class Waintance : WebView2
+    public class WhatsAppInstance : WebView2
     {
-        public Waintance()
+        public WhatsAppInstance()
         {
         }
 
