@@ -5,9 +5,10 @@ using Microsoft.Web.WebView2.WinForms;
 using System.Diagnostics;
 using System;
 using System.IO;
+using System.Collections;
 using System.Collections.Generic;
-using System.Linq;
 using System.Web;
+using System.Windows.Forms;
 namespace LordaNia
 {
     public class WhatsAppInstance : WebView2
@@ -22,24 +23,20 @@ namespace LordaNia
             {
                 InitializeLifetimeService();
             }
-            catch(Exception exception)
+            catch
             {
-                ProjectData.SetProjectError(exception);
-                ProjectData.ClearProjectError();
             }
-            CoreWebView2Environment obj = null;
+            CoreWebView2Environment environment = null;
             try
             {
-                obj = await CoreWebView2Environment.CreateAsync(null, Conversions.ToString(Operators.ConcatenateObject(ClsSpecialDirectories.GetProfiles(), Name)), null);
+                environment = await CoreWebView2Environment.CreateAsync(null, ClsSpecialDirectories.GetProfiles() + Name, null);
             }
-            catch(Exception exception1)
+            catch (Exception exception)
             {
-                ProjectData.SetProjectError(exception1);
-                Interaction.MsgBox(exception1.Message, MsgBoxStyle.Critical, ModuleConfig.ApplicationTitle);
-                ProjectData.ClearProjectError();
+                Interaction.MsgBox(exception.Message, MsgBoxStyle.Critical, ModuleConfig.ApplicationTitle);
                 return;
             }
-            EnsureCoreWebView2Async(obj);
+            EnsureCoreWebView2Async(environment);
             Source = new Uri("https://web.whatsapp.com");
         }
 
@@ -63,67 +60,61 @@ namespace LordaNia
         private string ApplySpinText(string Text)
         {
             string result = Text;
-            System.Collections.DictionaryEntry dictionaryEntry;
-            List<System.Collections.DictionaryEntry> list = new List<System.Collections.DictionaryEntry>();
+            List<DictionaryEntry> spins = new List<DictionaryEntry>();
             result = result.Replace("{{", "||{{");
             result = result.Replace("}}", "}}||");
-            string[] array = Strings.Split(result, "||");
-            string[] array2 = array;
-            for (int i = 0; i < array2.Length; i++)
+            string[] parts = Strings.Split(result, "||");
+            for (int i = 0; i < parts.Length; i++)
             {
-                string Expression = array2[i];
-                if (Expression.Trim().StartsWith("{{") & Expression.Trim().EndsWith("}}"))
+                string part = parts[i];
+                if (part.Trim().StartsWith("{{") & part.Trim().EndsWith("}}"))
                 {
-                    string text = Expression;
+                    string text = part;
                     text = text.Replace("{{", "");
                     text = text.Replace("}}", "");
-                    string[] source = text.Split('|');
-                    if (source.Count<string>() > 0)
+                    string[] choices = text.Split('|');
+                    if (choices.Length > 0)
                     {
                         VBMath.Randomize();
-                        int num = 0;
-                        int num2 = 0;
+                        int choice = 0;
+                        int tries = 0;
                         do
                         {
-                            num = (int)Conversion.Int(VBMath.Rnd() * source.Count<string>());
-                            checked
-                            {
-                                num2++;
-                            }
+                            choice = (int)Conversion.Int(VBMath.Rnd() * choices.Length);
+                            tries++;
                         }
-                        while (num2 <= 30);
-                        dictionaryEntry = new System.Collections.DictionaryEntry(Expression, source[num]);
-                        list.Add(dictionaryEntry);
+                        while (tries <= 30);
+                        spins.Add(new DictionaryEntry(part, choices[choice]));
                     }
                 }
             }
-            string Expression2 = Text;
-            foreach (System.Collections.DictionaryEntry entry in list)
+            string spun = Text;
+            foreach (DictionaryEntry entry in spins)
             {
-                Expression2 = Expression2.Replace(Conversions.ToString(entry.Key), Conversions.ToString(entry.Value));
+                spun = spun.Replace((string)entry.Key, (string)entry.Value);
             }
-            return Expression2;
+            return spun;
         }
 
         private int GetDelay()
         {
-            int number = Convert.ToInt32(Math.Round(Conversion.Val(Interaction.GetSetting(ModuleConfig.ApplicationTitle, "SendingConfig", "DelayStart", "0"))));
-            int num = Convert.ToInt32(Math.Round(Conversion.Val(Interaction.GetSetting(ModuleConfig.ApplicationTitle, "SendingConfig", "DelayEnd", "2"))));
+            int delayStart = Convert.ToInt32(Math.Round(Conversion.Val(Interaction.GetSetting(ModuleConfig.ApplicationTitle, "SendingConfig", "DelayStart", "0"))));
+            int delayEnd = Convert.ToInt32(Math.Round(Conversion.Val(Interaction.GetSetting(ModuleConfig.ApplicationTitle, "SendingConfig", "DelayEnd", "2"))));
             VBMath.Randomize();
-            int num2 = 10;
-            if (num > 0)
+            int delay;
+            if (delayEnd > 0)
             {
-                num2 = Convert.ToInt32(Math.Round(checked((number + Conversion.Int(VBMath.Rnd() * (num - number))) * 1000.0f)));
+                delay = Convert.ToInt32(Math.Round((delayStart + Conversion.Int(VBMath.Rnd() * (delayEnd - delayStart))) * 1000.0f));
             }
             else
             {
-                num2 = 100;
+                delay = 100;
             }
-            if (num2 == 0)
+            if (delay == 0)
             {
-                num2 = 100;
+                delay = 100;
             }
-            return num2;
+            return delay;
         }
 
         public void SendMessage(string WhatsAppAccount, string Message, bool IsSafe, string Buttons = "")
@@ -135,26 +126,24 @@ namespace LordaNia
             }
             try
             {
-                string s = "function sendMsg(id,message,isSafe){\r\n                                    var sendResult = {};\r\n                                    sendResult.id=id;\r\n                                    sendResult.message=message;  \r\n                                    sendResult.sentStatus=false;\r\n                                    sendResult.result={}\r\n\r\n                                    if (isSafe==true){\r\n                                         WAPI.getchatId(id).then(e=>{ \r\n                                            console.log(e);\r\n                                            if(e!==undefined){\r\n                                                 WAPI.sendMessage(id,message).then((e)=>{\r\n                                                    sendResult.sentStatus=true;\r\n                                                    sendResult.result=e\r\n                                                    window.chrome.webview.postMessage(sendResult);\r\n                                                })\r\n                                            }else{\r\n                                                console.log('error');\r\n                                                window.chrome.webview.postMessage(sendResult);\r\n                                            }\r\n                                        })\r\n\r\n                                    }else{\r\n                                        WAPI.sendMessage(id,message).then((e)=>{\r\n                                            sendResult.sentStatus=!e.erro;\r\n                                            sendResult.result=e;\r\n                                            window.chrome.webview.postMessage(sendResult)});\r\n                                    }\r\n                                };  sendMsg('{id}','{message}',{isSafe});";
-                string str2 = "function sendMsg(id,message,isSafe){\r\n                                    var sendResult = {};\r\n                                    sendResult.id=id;\r\n                                    sendResult.message=message;  \r\n                                    sendResult.sentStatus=false;\r\n                                    sendResult.result={}\r\n\r\n                                    if (isSafe==true){\r\n                                         WAPI.getchatId(id).then(e=>{ \r\n                                            console.log(e);\r\n                                            if(e!==undefined){\r\n                                                 WAPI.sendButtons(id,message," + Buttons + ").then((e)=>{\r\n                                                    sendResult.sentStatus=true;\r\n                                                    sendResult.result=e\r\n                                                    window.chrome.webview.postMessage(sendResult);\r\n                                                })\r\n                                            }else{\r\n                                                console.log('error');\r\n                                                window.chrome.webview.postMessage(sendResult);\r\n                                            }\r\n                                        })\r\n\r\n                                    }else{\r\n                                        WAPI.sendButtons(id,message," + Buttons + ").then((e)=>{\r\n                                            sendResult.sentStatus=!e.erro;\r\n                                            sendResult.result=e;\r\n                                            window.chrome.webview.postMessage(sendResult)});\r\n                                    }\r\n                                };  sendMsg('{id}','{message}',{isSafe});";
-                string js = s;
-                if (Operators.CompareString(Buttons, "", false) != 0)
+                string messageScript = "function sendMsg(id,message,isSafe){\r\n                                    var sendResult = {};\r\n                                    sendResult.id=id;\r\n                                    sendResult.message=message;  \r\n                                    sendResult.sentStatus=false;\r\n                                    sendResult.result={}\r\n\r\n                                    if (isSafe==true){\r\n                                         WAPI.getchatId(id).then(e=>{ \r\n                                            console.log(e);\r\n                                            if(e!==undefined){\r\n                                                 WAPI.sendMessage(id,message).then((e)=>{\r\n                                                    sendResult.sentStatus=true;\r\n                                                    sendResult.result=e\r\n                                                    window.chrome.webview.postMessage(sendResult);\r\n                                                })\r\n                                            }else{\r\n                                                console.log('error');\r\n                                                window.chrome.webview.postMessage(sendResult);\r\n                                            }\r\n                                        })\r\n\r\n                                    }else{\r\n                                        WAPI.sendMessage(id,message).then((e)=>{\r\n                                            sendResult.sentStatus=!e.erro;\r\n                                            sendResult.result=e;\r\n                                            window.chrome.webview.postMessage(sendResult)});\r\n                                    }\r\n                                };  sendMsg('{id}','{message}',{isSafe});";
+                string buttonsScript = "function sendMsg(id,message,isSafe){\r\n                                    var sendResult = {};\r\n                                    sendResult.id=id;\r\n                                    sendResult.message=message;  \r\n                                    sendResult.sentStatus=false;\r\n                                    sendResult.result={}\r\n\r\n                                    if (isSafe==true){\r\n                                         WAPI.getchatId(id).then(e=>{ \r\n                                            console.log(e);\r\n                                            if(e!==undefined){\r\n                                                 WAPI.sendButtons(id,message," + Buttons + ").then((e)=>{\r\n                                                    sendResult.sentStatus=true;\r\n                                                    sendResult.result=e\r\n                                                    window.chrome.webview.postMessage(sendResult);\r\n                                                })\r\n                                            }else{\r\n                                                console.log('error');\r\n                                                window.chrome.webview.postMessage(sendResult);\r\n                                            }\r\n                                        })\r\n\r\n                                    }else{\r\n                                        WAPI.sendButtons(id,message," + Buttons + ").then((e)=>{\r\n                                            sendResult.sentStatus=!e.erro;\r\n                                            sendResult.result=e;\r\n                                            window.chrome.webview.postMessage(sendResult)});\r\n                                    }\r\n                                };  sendMsg('{id}','{message}',{isSafe});";
+                string js = messageScript;
+                if (!string.IsNullOrEmpty(Buttons))
                 {
-                    js = str2;
+                    js = buttonsScript;
                 }
                 js = js.Replace("{id}", WhatsAppAccount);
                 js = js.Replace("{message}", WhatsappBulkSenderModule.SafeJavaScript(Message));
                 js = js.Replace("{isSafe}", IsSafe.ToString().ToLower());
-                BeginInvoke(new ScriptCallback(delegate
+                BeginInvoke(new MethodInvoker(delegate
                 {
                     ExecuteScriptAsync(js);
                 }));
             }
             catch (Exception exception)
             {
-                ProjectData.SetProjectError(exception);
                 Interaction.MsgBox(exception.Message, MsgBoxStyle.Critical, ModuleConfig.ApplicationTitle);
-                ProjectData.ClearProjectError();
             }
         }
 
@@ -170,46 +159,39 @@ namespace LordaNia
             }
             try
             {
-                ClsBase64 clsBase = new ClsBase64();
-                string base64Text = clsBase.ConvertFileToBase64(File);
+                string base64Text = new ClsBase64().ConvertFileToBase64(File);
                 string name = Path.GetFileName(File);
                 if (name.ToLower().EndsWith(".ogg"))
                 {
-                    string s = "function sendPTT(base64,id,isSafe){\r\n                                    if (isSafe==true){\r\n                                         WAPI.getchatId(id).then(e=>{ \r\n                                            console.log(e);\r\n                                            if(e){\r\n                                                 WAPI.sendPtt(base64,id)\r\n\r\n                                            }else{\r\n                                                console.log('error');\r\n                                                \r\n                                            }\r\n                                        })\r\n\r\n                                    }else{\r\n                                         WAPI.sendPtt(base64,id)\r\n                                    }\r\n                                };  sendPTT('{base64}','{id}',{isSafe});";
-                    s = s.Replace("{base64}", base64Text);
-                    s = s.Replace("{id}", WhatsAppAccount);
-                    s = s.Replace("{caption}", WhatsappBulkSenderModule.SafeJavaScript(Caption));
-                    s = s.Replace("{filename}", HttpUtility.JavaScriptStringEncode(name));
-                    s = s.Replace("{isSafe}", IsSafe.ToString().ToLower());
-                    string textValue = s;
-                    BeginInvoke(new ScriptCallback(delegate
+                    string script = "function sendPTT(base64,id,isSafe){\r\n                                    if (isSafe==true){\r\n                                         WAPI.getchatId(id).then(e=>{ \r\n                                            console.log(e);\r\n                                            if(e){\r\n                                                 WAPI.sendPtt(base64,id)\r\n\r\n                                            }else{\r\n                                                console.log('error');\r\n                                                \r\n                                            }\r\n                                        })\r\n\r\n                                    }else{\r\n                                         WAPI.sendPtt(base64,id)\r\n                                    }\r\n                                };  sendPTT('{base64}','{id}',{isSafe});";
+                    script = script.Replace("{base64}", base64Text);
+                    script = script.Replace("{id}", WhatsAppAccount);
+                    script = script.Replace("{caption}", WhatsappBulkSenderModule.SafeJavaScript(Caption));
+                    script = script.Replace("{filename}", HttpUtility.JavaScriptStringEncode(name));
+                    script = script.Replace("{isSafe}", IsSafe.ToString().ToLower());
+                    BeginInvoke(new MethodInvoker(delegate
                     {
-                        ExecuteScriptAsync(textValue);
+                        ExecuteScriptAsync(script);
                     }));
                 }
                 else
                 {
-                    string s = "function sendFile(base64,id,filename,caption,isSafe){\r\n                                    if (isSafe==true){\r\n                                         WAPI.getchatId(id).then(e=>{ \r\n                                            console.log(e);\r\n                                            if(e){\r\n                                                 WAPI.sendImage(base64,id,filename,caption)\r\n\r\n                                            }else{\r\n                                                console.log('error');\r\n                                                \r\n                                            }\r\n                                        })\r\n\r\n                                    }else{\r\n                                         WAPI.sendImage(base64,id,filename,caption)\r\n                                    }\r\n                                };  sendFile('{base64}','{id}','{filename}','{caption}',{isSafe});";
-                    s = s.Replace("{base64}", base64Text);
-                    s = s.Replace("{id}", WhatsAppAccount);
-                    s = s.Replace("{caption}", WhatsappBulkSenderModule.SafeJavaScript(Caption));
-                    s = s.Replace("{filename}", HttpUtility.JavaScriptStringEncode(name));
-                    s = s.Replace("{isSafe}", IsSafe.ToString().ToLower());
-                    string textValue = s;
-                    BeginInvoke(new ScriptCallback(delegate
+                    string script = "function sendFile(base64,id,filename,caption,isSafe){\r\n                                    if (isSafe==true){\r\n                                         WAPI.getchatId(id).then(e=>{ \r\n                                            console.log(e);\r\n                                            if(e){\r\n                                                 WAPI.sendImage(base64,id,filename,caption)\r\n\r\n                                            }else{\r\n                                                console.log('error');\r\n                                                \r\n                                            }\r\n                                        })\r\n\r\n                                    }else{\r\n                                         WAPI.sendImage(base64,id,filename,caption)\r\n                                    }\r\n                                };  sendFile('{base64}','{id}','{filename}','{caption}',{isSafe});";
+                    script = script.Replace("{base64}", base64Text);
+                    script = script.Replace("{id}", WhatsAppAccount);
+                    script = script.Replace("{caption}", WhatsappBulkSenderModule.SafeJavaScript(Caption));
+                    script = script.Replace("{filename}", HttpUtility.JavaScriptStringEncode(name));
+                    script = script.Replace("{isSafe}", IsSafe.ToString().ToLower());
+                    BeginInvoke(new MethodInvoker(delegate
                     {
-                        ExecuteScriptAsync(textValue);
+                        ExecuteScriptAsync(script);
                     }));
                 }
             }
             catch (Exception exception)
             {
-                ProjectData.SetProjectError(exception);
                 Interaction.MsgBox(exception.Message, MsgBoxStyle.Critical, ModuleConfig.ApplicationTitle);
-                ProjectData.ClearProjectError();
             }
         }
     }
 }
-
-internal delegate void ScriptCallback();
