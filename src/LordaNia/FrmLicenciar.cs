@@ -477,7 +477,7 @@ namespace LordaNia
             // Passing true keeps the key on the clipboard after this process exits, which matters
             // because closing this window can end the application.
             Clipboard.SetDataObject(lc_chave.Text, true);
-            Interaction.MsgBox("A Chave foi Copiada", MsgBoxStyle.Information, RuntimeHelpers.GetObjectValue(ApplicationTitle));
+            Interaction.MsgBox("A Chave foi Copiada", MsgBoxStyle.Information, ApplicationTitle);
             // MsgBox is modal, so the page opens only after the user dismisses the message, and
             // the key is already on the clipboard by then.
             Process.Start("https://licencas.example/painel/solicitar-licenca/");
@@ -497,7 +497,7 @@ namespace LordaNia
             // This uses the same clipboard call as the request button, so a copied key also
             // outlives the process.
             Clipboard.SetDataObject(lc_chave.Text, true);
-            Interaction.MsgBox("Sua Chave foi Copiada", MsgBoxStyle.Information, RuntimeHelpers.GetObjectValue(ApplicationTitle));
+            Interaction.MsgBox("Sua Chave foi Copiada", MsgBoxStyle.Information, ApplicationTitle);
         }
 
         private void PictureBox1_Click(object sender, EventArgs e)
