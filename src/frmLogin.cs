@@ -30,7 +30,7 @@ public class Form1 : Form
         this.FormBorderStyle = FormBorderStyle.FixedSingle;
         this.MaximizeBox = false;
 
-        Font onlineFont = new Font("Segoe UI", 12f);
+        Font regularFont = new Font("Segoe UI", 12f);
         Font boldFont = new Font("Segoe UI", 12f, FontStyle.Bold);
 
         Label lblTitulo = new Label
@@ -46,7 +46,7 @@ public class Form1 : Form
         {
             Location = new Point(50, 80),
             Width = 320,
-            Font = onlineFont,
+            Font = regularFont,
             BackColor = Color.FromArgb(50, 55, 65),
             ForeColor = Color.Gray,
             BorderStyle = BorderStyle.FixedSingle,
@@ -57,7 +57,7 @@ public class Form1 : Form
         {
             Location = new Point(50, 130),
             Width = 320,
-            Font = onlineFont,
+            Font = regularFont,
             BackColor = Color.FromArgb(50, 55, 65),
             ForeColor = Color.Gray,
             BorderStyle = BorderStyle.FixedSingle,
@@ -83,7 +83,7 @@ public class Form1 : Form
             Location = new Point(50, 230),
             Width = 320,
             Height = 35,
-            Font = new Font("Segoe UI", 12f, FontStyle.Bold),
+            Font = boldFont,
             BackColor = Color.FromArgb(39, 174, 96),
             ForeColor = Color.White,
             FlatStyle = FlatStyle.Flat
@@ -97,7 +97,7 @@ public class Form1 : Form
             Location = new Point(50, 280),
             Width = 320,
             ForeColor = Color.White,
-            Font = onlineFont
+            Font = regularFont
         };
 
         lblDiasRestantes = new Label
@@ -105,7 +105,7 @@ public class Form1 : Form
             Location = new Point(50, 310),
             Width = 320,
             ForeColor = Color.White,
-            Font = onlineFont
+            Font = regularFont
         };
 
         txtEmail.GotFocus += (s, e) => { if (txtEmail.Text == "Email") { txtEmail.Text = ""; txtEmail.ForeColor = Color.White; } };
